@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace LanvoDor.Common.Library.Public.Factory
+{
+    /// <summary>
+    /// Defaults: scan both the executing assembly and every .dll in the assembly's own folder.
+    /// </summary>
+    public class FactoryConfigurationDefault : IFactoryConfiguration
+    {
+        private string SpecificPathField = GetDefaultPath();
+
+        public virtual string FilterFile
+        {
+            get { return "*"; }
+        }
+
+        public virtual FactoryTypeLoad TypeLoad
+        {
+            get { return FactoryTypeLoad.SameAssembly | FactoryTypeLoad.SpecificPath; }
+        }
+
+        public virtual string SpecificPath
+        {
+            get { return SpecificPathField; }
+        }
+
+        public static string GetDefaultPath()
+        {
+            // The directory comes from the escaped code base URI. UrlDecode restores escaped
+            // characters such as spaces, and the "file:\" prefix left from the URI form is
+            // removed.
+            string result = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase);
+            result = System.Web.HttpUtility.UrlDecode(result);
+
+            return result.Replace("file:\\", "");
+        }
+
+        public static string GetAssemblyPath(Assembly assembly)
+        {
+            string result = System.IO.Path.GetDirectoryName(assembly.Location);
+            return result;
+        }
+    }
+}
