@@ -1,5 +1,4 @@
 using LanvoDor.Common.ManageException;
-using LanvoDor.Common.Base.Schema.Models.Implementation;
 using LanvoDor.Common.Library.Public.Exceptions;
 using LanvoDor.Common.Library.Public;
 using System;

@@ -1,5 +1,4 @@
 using LanvoDor.Common.ManageException;
-using LanvoDor.Common.Base.Schema.Models.Implementation;
 using System;
 
 namespace LanvoDor.Common.Library.Private.Standar

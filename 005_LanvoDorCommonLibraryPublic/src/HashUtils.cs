@@ -1,0 +1,26 @@
+using LanvoDor.Common.Library.Public.Exceptions;
+using System;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace LanvoDor.Common.Library.Public
+{
+    /// <summary>
+    /// Código de las excepciones: hash hexadecimal del tipo que declara el método y de su firma.
+    /// </summary>
+    public static class HashUtils
+    {
+        public const string NULL_METHOD = "No se puede obtener el hash de un método nulo.";
+
+        public static string getHash(MethodBase methodBase)
+        {
+            if (methodBase == null)
+            {
+                throw new HashException(NULL_METHOD);
+            }
+            string signature = methodBase.DeclaringType?.FullName + "." + methodBase.ToString();
+            return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(signature)));
+        }
+    }
+}
