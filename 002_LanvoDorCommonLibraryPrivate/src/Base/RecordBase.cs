@@ -66,6 +66,7 @@ namespace LanvoDor.Common.Library.Private.Base
                 var objectToCreate = objectsToCreate[i];
                 objectsToCreate[i] = this.SetDataCreation(objectToCreate);
                 this.ValidateBeforeCreateUpdate(objectsToCreate[i]);
+                this.ValidationCreate(objectsToCreate[i]);
             }
             Trace.TraceInformation("Llego a Create repositorio");
             this.repository.Create(objectsToCreate, identityWorkID);

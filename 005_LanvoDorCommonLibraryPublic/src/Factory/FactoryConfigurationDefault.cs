@@ -29,12 +29,12 @@ namespace LanvoDor.Common.Library.Public.Factory
         public static string GetDefaultPath()
         {
             // The directory comes from the escaped code base URI. UrlDecode restores escaped
-            // characters such as spaces, and the "file:\" prefix left from the URI form is
-            // removed.
+            // characters such as spaces, and the prefix left from the URI form is removed:
+            // "file:\" on Windows, "file:" before the leading "/" elsewhere.
             string result = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase);
             result = System.Web.HttpUtility.UrlDecode(result);
 
-            return result.Replace("file:\\", "");
+            return result.Replace("file:\\", "").Replace("file:", "");
         }
 
         public static string GetAssemblyPath(Assembly assembly)
