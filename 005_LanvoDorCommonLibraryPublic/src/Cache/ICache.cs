@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Extensions.Caching.Memory;
 using LanvoDor.Common.Library.Public.Parameters;
 using LanvoDor.Common.Config;
@@ -86,9 +87,13 @@ namespace LanvoDor.Common.Library.Public.Cache
             return null;
         }
 
+        /// <summary>
+        /// Las claves que no están en caché se omiten.
+        /// </summary>
         public List<CacheObject> Get(IList<string> keys)
         {
-            throw new NotImplementedException("Method is not available in NetStandard/NetCore");
+            KeysAreNotANullOrEmpty(keys);
+            return BuildCacheObjects(GetPresentItems(keys));
         }
 
         /// <summary>
@@ -97,7 +102,21 @@ namespace LanvoDor.Common.Library.Public.Cache
         /// <param name="partialKey"></param>
         public List<CacheObject> Find(string partialKey)
         {
-            throw new NotImplementedException("Method is not available in NetStandard/NetCore");
+            return BuildCacheObjects(GetPresentItems(((MemoryCache)memoryCache).Keys.OfType<string>().Where(key => key.Contains(partialKey))));
+        }
+
+        private Dictionary<string, object> GetPresentItems(IEnumerable<string> keys)
+        {
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            foreach (string key in keys)
+            {
+                object value;
+                if (memoryCache.TryGetValue(key, out value))
+                {
+                    items[key] = value;
+                }
+            }
+            return items;
         }
 
         /// <summary>
