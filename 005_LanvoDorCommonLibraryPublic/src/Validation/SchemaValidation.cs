@@ -102,6 +102,7 @@ namespace LanvoDor.Common.Library.Public.Validation
             XmlReaderSettings settings = new XmlReaderSettings();
 
             settings.ValidationType = ValidationType.Schema; //[Default: None]
+            settings.XmlResolver = new XmlUrlResolver();
             settings.ValidationFlags |= System.Xml.Schema.XmlSchemaValidationFlags.ProcessInlineSchema;
             settings.ValidationFlags |= System.Xml.Schema.XmlSchemaValidationFlags.ProcessSchemaLocation;
             settings.ValidationFlags |= System.Xml.Schema.XmlSchemaValidationFlags.ReportValidationWarnings;

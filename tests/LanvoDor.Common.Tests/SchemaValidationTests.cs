@@ -1,0 +1,73 @@
+using LanvoDor.Common.Base.Schema;
+using LanvoDor.Common.Library.Public.Exceptions;
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using Xunit;
+using PrivateValidation = LanvoDor.Common.Library.Private.Validation.SchemaValidation;
+using PublicValidation = LanvoDor.Common.Library.Public.Validation.SchemaValidation;
+
+namespace LanvoDor.Common.Tests
+{
+    [XmlRoot("SinEsquema", Namespace = "urn:lanvodor:sin-esquema")]
+    public class WithoutSchema : SchemaEntity
+    {
+        public int Number { get; set; }
+    }
+
+    /// <summary>
+    /// Su namespace, y por tanto su xsi:schemaLocation, es un archivo que la prueba escribe.
+    /// </summary>
+    [XmlRoot("EnLinea", Namespace = OnlineSchemaFile)]
+    public class Online : SchemaEntity
+    {
+        public const string OnlineSchemaFile = "file:///tmp/lanvodor-enlinea.xsd";
+        public int Number { get; set; }
+    }
+
+    public class SchemaValidationTests
+    {
+        static CatalogEntity Valid() => new CatalogEntity { ID = Guid.NewGuid(), Name = "Norte", Description = "Zona norte", StatusID = 1, Status = new Status { ID = 1, Name = "Activo", Description = "Activo" } };
+
+        [Fact]
+        public void A_valid_entity_passes_against_the_shipped_schema()
+        {
+            new PrivateValidation().validateSchema(Valid());
+        }
+
+        [Fact]
+        public void An_entity_of_the_app_namespace_passes_through_the_imported_schema()
+        {
+            new PrivateValidation().validateSchema(new IdentityCatalogEntity { ID = Guid.NewGuid(), Name = "Norte", Description = "Zona", DeleteDate = DateTime.UtcNow, user = Guid.NewGuid() });
+        }
+
+        [Fact]
+        public void A_name_past_its_maximum_length_fails_with_the_schema_error()
+        {
+            var entity = Valid();
+            entity.Name = new string('n', 101);
+
+            var error = Assert.Throws<SchemaValidationException>(() => new PrivateValidation().validateSchema(entity));
+            Assert.Contains(ExceptionMessage.SCHEMA_ERROR_VALIDATION, error.Message);
+            Assert.Contains("Name", error.Message);
+        }
+
+        [Fact]
+        public void An_entity_without_a_schema_here_fails()
+        {
+            Assert.Throws<SchemaValidationException>(() => new PrivateValidation().validateSchema(new WithoutSchema()));
+        }
+
+        [Fact]
+        public void Online_validation_follows_the_schema_location_of_the_document()
+        {
+            File.WriteAllText(new Uri(Online.OnlineSchemaFile).LocalPath,
+                "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\" targetNamespace=\"" + Online.OnlineSchemaFile + "\" elementFormDefault=\"qualified\">" +
+                "<xs:element name=\"EnLinea\"><xs:complexType><xs:sequence><xs:element name=\"Number\" type=\"xs:positiveInteger\" /></xs:sequence></xs:complexType></xs:element></xs:schema>");
+
+            new PublicValidation().validateSchemaOnline(new Online { Number = 5 });
+            var error = Assert.Throws<Exception>(() => new PublicValidation().validateSchemaOnline(new Online { Number = 0 }));
+            Assert.StartsWith(ExceptionMessage.SCHEMA_ERROR_VALIDATION, error.Message);
+        }
+    }
+}
