@@ -38,10 +38,11 @@ namespace LanvoDor.Common.Proxy
 
         private void InitializeFile()
         {
-            // GetDirectoryName on a path ending in "bin\" returns the path without the trailing
-            // slash, so a base of "C:\app\" gives the log folder "C:\app\bin\Log".
-            var dte = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "bin\\");
-            var logDirectory = System.IO.Path.GetDirectoryName(dte) + "\\Log";
+            // GetDirectoryName on a path ending in "bin" and a separator returns the path without
+            // the trailing separator, so a base of "C:\app\" gives the log folder "C:\app\bin\Log"
+            // and a base of "/app/" gives "/app/bin/Log".
+            var dte = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "bin" + Path.DirectorySeparatorChar);
+            var logDirectory = Path.Combine(System.IO.Path.GetDirectoryName(dte), DefaultLogFolder);
             if (!Directory.Exists(logDirectory))
             {
                 Directory.CreateDirectory(logDirectory);
@@ -62,7 +63,7 @@ namespace LanvoDor.Common.Proxy
                 headerData.AppendLine("Hostname: " + System.Net.Dns.GetHostName());
                 headerData.AppendLine("OS utilizado: " + Environment.OSVersion);
                 headerData.AppendLine("----------------------------------------------------");
-                string ruta = logDirectory + @"\LogLanvoDor" + DateTime.Now.ToString("dd-MM-yyyy") + ".txt";
+                string ruta = Path.Combine(logDirectory, "LogLanvoDor" + DateTime.Now.ToString("dd-MM-yyyy") + ".txt");
                 StreamWriter sw = new StreamWriter(ruta);
                 sw.Write(headerData);
                 sw.Close();
