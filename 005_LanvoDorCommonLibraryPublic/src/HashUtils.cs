@@ -11,13 +11,11 @@ namespace LanvoDor.Common.Library.Public
     /// </summary>
     public static class HashUtils
     {
-        public const string NULL_METHOD = "No se puede obtener el hash de un método nulo.";
-
         public static string getHash(MethodBase methodBase)
         {
             if (methodBase == null)
             {
-                throw new HashException(NULL_METHOD);
+                throw new HashException(ExceptionMessage.HASH_NULL_METHOD);
             }
             string signature = methodBase.DeclaringType?.FullName + "." + methodBase.ToString();
             return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(signature)));

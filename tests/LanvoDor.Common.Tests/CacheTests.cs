@@ -11,6 +11,24 @@ namespace LanvoDor.Common.Tests
 {
     public class CacheTests
     {
+        class StampedCache : BaseCache<int>
+        {
+            public bool Fresh(DateTime stamp)
+            {
+                dataTimeStamp = stamp;
+                return ValidateCache();
+            }
+        }
+
+        [Fact]
+        public void BaseCache_data_is_fresh_for_thirty_seconds_after_its_stamp()
+        {
+            var cache = new StampedCache();
+            Assert.True(cache.Fresh(DateTime.Now.AddSeconds(-29)));
+            Assert.False(cache.Fresh(DateTime.Now.AddSeconds(-31)));
+            Assert.False(cache.Fresh(DateTime.MinValue));
+        }
+
         readonly string tag = Guid.NewGuid().ToString("N");
 
         [Fact]

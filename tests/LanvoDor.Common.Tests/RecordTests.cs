@@ -106,6 +106,7 @@ namespace LanvoDor.Common.Tests
             var factory = new FactoryBase<IRepository>(new FactoryConfigurationRepository());
             Assert.IsType<MemoryCatalogRepository>(factory.Create("CatalogMemory"));
             Assert.Null(factory.Create("CatalogDesconocido"));
+            Assert.IsType<MemoryCatalogRepository>(new FactoryBase<IRepository>().Create("CatalogMemory"));
         }
 
         [Fact]

@@ -16,5 +16,6 @@ namespace LanvoDor.Common.Library.Public.Exceptions
         public const string EMPTY_EXPIRATION = "El valor de la expiración del objeto de caché no puede estar nulo o vacío";
         public const string SCHEMA_NOT_FOUND = "Warning de validación: No se encontró el schema necesario para su validación.  No se pudo realizar la validación del schema. ";
         public const string SCHEMA_ERROR_VALIDATION = "Error de validación: ";
+        public const string HASH_NULL_METHOD = "No se puede obtener el hash de un método nulo.";
     }
 }
