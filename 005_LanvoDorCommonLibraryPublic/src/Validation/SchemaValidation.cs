@@ -30,7 +30,7 @@ namespace LanvoDor.Common.Library.Public.Validation
         static TimeSpan defaultTimeSpan = new TimeSpan(0, 12, 0);
         /// <summary>
         /// Holds the schema texts gathered by this instance. Because it is a HashSet, the same text
-        /// reached twice, such as a shared import, is stored once.
+        /// reached twice, such as a shared import, is stored and walked once.
         /// </summary>
         HashSet<string> schemas = new HashSet<string>();
 
@@ -124,6 +124,10 @@ namespace LanvoDor.Common.Library.Public.Validation
 
         private void ValidateSchema(string strXml)
         {
+            // Reset before any schema is read so that text left from an earlier call cannot cause
+            // a throw here.
+            message = new StringBuilder();
+
             // Malformed XML throws XmlException here, before any schema lookup.
             var doc = XDocument.Parse(strXml.ToString());
             var rootDoc = doc.Root;
@@ -143,8 +147,6 @@ namespace LanvoDor.Common.Library.Public.Validation
 
         void ValidationCallBack(object sender, System.Xml.Schema.ValidationEventArgs args)
         {
-            message = new StringBuilder();
-
             if (args.Severity == System.Xml.Schema.XmlSeverityType.Warning)
             {
                 message.Append(Exceptions.ExceptionMessage.SCHEMA_NOT_FOUND);
@@ -207,16 +209,22 @@ namespace LanvoDor.Common.Library.Public.Validation
         private string DownloadWeb(string uri)
         {
             var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
-            var response = request.GetResponse();
-            var stream = response.GetResponseStream();
-            StreamReader reader = new StreamReader(stream);
-            return reader.ReadToEnd();
+            using (var response = request.GetResponse())
+            using (var stream = response.GetResponseStream())
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         void AddSchemas(string strXSD)
         {
-            schemas.Add(strXSD);
-            ValidateIncludes(strXSD);
+            // A text already gathered has had its imports walked, so schemas that import each
+            // other end here.
+            if (schemas.Add(strXSD))
+            {
+                ValidateIncludes(strXSD);
+            }
         }
 
         void ValidateIncludes(string xsd)
@@ -239,14 +247,15 @@ namespace LanvoDor.Common.Library.Public.Validation
         }
 
         /// <summary>
-        /// Only xs:import elements are followed; xs:include and xs:redefine are not fetched.
+        /// Only xs:import elements with a schemaLocation are followed; xs:include and xs:redefine
+        /// are not fetched.
         /// </summary>
         private void ValidateIncludesSchema(System.Xml.Schema.XmlSchema xmlSchema)
         {
             var schemaLocations = new List<string>();
             foreach (var item in xmlSchema.Includes)
             {
-                if (item is System.Xml.Schema.XmlSchemaImport)
+                if (item is System.Xml.Schema.XmlSchemaImport && (item as System.Xml.Schema.XmlSchemaImport).SchemaLocation != null)
                 {
                     schemaLocations.Add((item as System.Xml.Schema.XmlSchemaImport).SchemaLocation.ToString());
                 }
