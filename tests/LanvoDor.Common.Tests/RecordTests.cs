@@ -100,6 +100,8 @@ namespace LanvoDor.Common.Tests
             var plugin = FactorySingleton<IRepository, FactoryConfigurationRepository>.CreateInstance("CatalogMemory");
             Assert.IsType<MemoryCatalogRepository>(plugin);
             Assert.IsType<MemoryCatalogRepository>(RepositoryFactory<CatalogEntity>.CreateInstance(CatalogRecord.REPOSITORY_NAME));
+            // Los parámetros eligen el constructor del plugin, y este no tiene uno que los reciba.
+            Assert.Throws<MissingMethodException>(() => RepositoryFactory<CatalogEntity>.CreateInstance(CatalogRecord.REPOSITORY_NAME, new object[] { "sobrante" }));
             Assert.IsType<FactoryConfigurationRepository>(FactorySingleton<IRepository, FactoryConfigurationRepository>.GetActualConfiguration());
 
             Assert.Equal(Path.GetDirectoryName(typeof(FactoryBase<>).Assembly.Location), FactoryConfigurationDefault.GetDefaultPath());

@@ -28,11 +28,11 @@ namespace LanvoDor.Common.Library.Public.Factory
 
         public static string GetDefaultPath()
         {
-            // The directory comes from the escaped code base URI. UrlDecode restores escaped
-            // characters such as spaces, and the prefix left from the URI form is removed:
-            // "file:\" on Windows, "file:" before the leading "/" elsewhere.
+            // The directory comes from the escaped code base URI. UnescapeDataString restores
+            // escaped characters such as spaces, keeping a "+" as it is, and the prefix left from
+            // the URI form is removed: "file:\" on Windows, "file:" before the leading "/" elsewhere.
             string result = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase);
-            result = System.Web.HttpUtility.UrlDecode(result);
+            result = Uri.UnescapeDataString(result);
 
             return result.Replace("file:\\", "").Replace("file:", "");
         }

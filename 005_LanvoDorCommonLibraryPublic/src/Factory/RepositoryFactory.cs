@@ -23,7 +23,7 @@ namespace LanvoDor.Common.Library.Public.Factory
             string tipoOrigenValores = ConfigManager.GetValue("StorageRepositorySource");
             tipoOrigenValores = String.IsNullOrWhiteSpace(tipoOrigenValores)?"Service": tipoOrigenValores;
             string pluginIDReal = PluginID + tipoOrigenValores;
-            return FactorySingleton<IRepository, Factory.FactoryConfigurationRepository>.CreateInstance(pluginIDReal) as IRepository<T>;
+            return FactorySingleton<IRepository, Factory.FactoryConfigurationRepository>.CreateInstance(pluginIDReal, parameters) as IRepository<T>;
         }
 
     }
