@@ -18,6 +18,7 @@ namespace LanvoDor.Common.Proxy
 
         private const string DefaultLogFolder = "Log";
         private string filePath;
+        private static readonly object padlock = new object();
 
         public BaseFileLogger()
         {
@@ -25,14 +26,17 @@ namespace LanvoDor.Common.Proxy
         }
 
         /// <summary>
-        /// Opens and closes the file on every call. The value is written as given, with no line
-        /// break added.
+        /// Opens and closes the file on every call, one writer at a time. The value is written as
+        /// given, with no line break added.
         /// </summary>
         public void WriteLineToFile(string value)
         {
-            using (StreamWriter w = File.AppendText(filePath))
+            lock (padlock)
             {
-                w.Write(value);
+                using (StreamWriter w = File.AppendText(filePath))
+                {
+                    w.Write(value);
+                }
             }
         }
 

@@ -23,10 +23,9 @@ namespace LanvoDor.Common.Proxy
         public const string seprationText = "----------------------------------------------------";
         public const string exceptionText=" Excepción: ";
         /// <summary>
-        /// "hh" is the 12-hour clock, so morning and evening times look the same without an AM/PM
-        /// marker.
+        /// "HH" is the 24-hour clock, so morning and evening times differ without an AM/PM marker.
         /// </summary>
-        public const string dateTimeFormat = "dd-MM-yyyy hh:mm:ss.fff";
+        public const string dateTimeFormat = "dd-MM-yyyy HH:mm:ss.fff";
         public const string headerLogText = "--------- Bitacora local -----------------";
         public const string userLogText = "Usuario: ";
         public const string hostnameLogText="Hostname: ";

@@ -89,10 +89,13 @@ namespace LanvoDor.Common.Tests
 
             new LazySingletonFileLoggerFactory().Create().WriteLineToFile("uno " + mark + "\n");
             new BaseFileLogger().WriteLineToFile("dos " + mark + "\n");
+            var logger = new LazySingletonFileLoggerFactory().Create();
+            System.Threading.Tasks.Parallel.For(0, 100, i => logger.WriteLineToFile("paralelo " + mark + "\n"));
 
             var text = File.ReadAllText(file);
             Assert.Single(Regex.Matches(text, "Bitacora local"));
             Assert.Contains("uno " + mark + "\ndos " + mark, text);
+            Assert.Equal(100, Regex.Matches(text, "paralelo " + mark).Count);
         }
     }
 }
