@@ -84,8 +84,9 @@ namespace LanvoDor.Common.ManageException
             where T : Exception, new()
             where U : BaseException, IBaseException, new()
         {
-            // An existing BaseException is returned unchanged, keeping its own Code.
-            if (exception.GetType().IsSubclassOf(typeof(BaseException)) || exception.GetType() == typeof(BaseException))
+            // An existing U is returned unchanged, keeping its own Code. A BaseException of another
+            // type is turned into a U like any other exception.
+            if (exception is U)
             {
                 return exception as U;
             }

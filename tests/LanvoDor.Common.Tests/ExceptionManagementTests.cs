@@ -75,6 +75,12 @@ namespace LanvoDor.Common.Tests
         {
             var original = new RecordException("codigo", "mensaje");
             Assert.Same(original, ManagerException.GetException<RecordException, RecordException>(MethodBase.GetCurrentMethod(), original, null, false));
+
+            // Una BaseException de otro tipo se envuelve en el tipo pedido.
+            Settings.Use("DefaultException", "false");
+            var other = new CatalogException("codigo", "otra");
+            Assert.Same(other, Assert.Throws<RecordException>(() => ManagerException.Throw<CatalogException, RecordException>(MethodBase.GetCurrentMethod(), other)).InnerException);
+            Settings.Use();
         }
 
         [Fact]
@@ -93,7 +99,22 @@ namespace LanvoDor.Common.Tests
             Settings.Use();
         }
 
+        [Fact]
+        public void A_SecurityException_comes_back_as_itself_with_its_code()
+        {
+            var method = MethodBase.GetCurrentMethod();
+            Assert.Equal("codigo", new SecurityException("codigo", "mensaje").Code);
+
+            Settings.Use("DefaultException", "false");
+            var coded = ManagerException.GetException<Exception, SecurityException>(method, new Exception("origen"), null, false, 7);
+            Assert.Equal(HashUtils.getHash(method), coded.Code);
+            Assert.Equal("origen", coded.InnerException.Message);
+            Assert.Throws<SecurityException>(() => ManagerException.Throw<Exception, SecurityException>(method, new Exception("origen")));
+            Settings.Use();
+        }
+
         [Theory]
+        [InlineData(typeof(SecurityException))]
         [InlineData(typeof(RecordException))]
         [InlineData(typeof(CatalogException))]
         [InlineData(typeof(CallRestException))]

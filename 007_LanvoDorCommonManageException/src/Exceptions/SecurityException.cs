@@ -5,17 +5,14 @@ using System.Reflection;
 
 namespace LanvoDor.Common.ManageException.Exceptions
 {
+    /// <summary>
+    /// baseMessage and getDefault override the BaseException members, so calls through a
+    /// BaseException or IBaseException reference, as in ManagerException, give a SecurityException.
+    /// </summary>
     [Serializable]
     [DataContract]
     public class SecurityException : BaseException
     {
-        /// <summary>
-        /// Code, DataMessage, baseMessage and getDefault here hide the BaseException members
-        /// instead of overriding them. Calls through a BaseException or IBaseException reference,
-        /// as in ManagerException, reach the base versions.
-        /// </summary>
-        private string _code;
-
         public SecurityException()
             : base()
         {
@@ -37,19 +34,19 @@ namespace LanvoDor.Common.ManageException.Exceptions
         }
 
         /// <summary>
-        /// This reads its own field, separate from BaseException.Code. The constructors set only
-        /// the base Code, so this reads null unless assigned through a SecurityException reference.
+        /// This reads and writes BaseException.Code, the one the constructors and ManagerException
+        /// set.
         /// </summary>
         [DataMember]
         public string Code
         {
             get
             {
-                return _code;
+                return base.Code;
             }
             set
             {
-                _code = value;
+                base.Code = value;
             }
         }
 
@@ -62,7 +59,7 @@ namespace LanvoDor.Common.ManageException.Exceptions
             }
         }
 
-        public virtual string baseMessage
+        public override string baseMessage
         {
             get
             {
@@ -70,22 +67,19 @@ namespace LanvoDor.Common.ManageException.Exceptions
             }
         }
 
-        /// <summary>
-        /// These return a plain BaseException, not a SecurityException.
-        /// </summary>
-        public virtual BaseException getDefault(MethodBase methodBase, Exception innerException)
+        public override BaseException getDefault(MethodBase methodBase, Exception innerException)
         {
-            return new BaseException(HashUtils.getHash(methodBase), baseMessage, innerException);
+            return new SecurityException(HashUtils.getHash(methodBase), baseMessage, innerException);
         }
 
-        public virtual BaseException getDefault(MethodBase methodBase)
+        public override BaseException getDefault(MethodBase methodBase)
         {
-            return new BaseException(HashUtils.getHash(methodBase), baseMessage);
+            return new SecurityException(HashUtils.getHash(methodBase), baseMessage);
         }
 
-        public virtual BaseException getDefault(MethodBase methodBase, string message)
+        public override BaseException getDefault(MethodBase methodBase, string message)
         {
-            return new BaseException(HashUtils.getHash(methodBase), message);
+            return new SecurityException(HashUtils.getHash(methodBase), message);
         }
     }
 }
