@@ -36,8 +36,8 @@ namespace LanvoDor.Common.Config
         }
 
         /// <summary>
-        /// Loads appsettings.json once per process. Read or parse errors are swallowed, leaving
-        /// dictAppSettings null and GetValue throwing NullReferenceException.
+        /// Loads appsettings.json once per process. Read or parse errors leave dictAppSettings
+        /// null, so ValidateProvider refuses the provider and ConfigManager throws ConfigException.
         /// </summary>
         static WebConfigProvider()
         {
@@ -72,12 +72,12 @@ namespace LanvoDor.Common.Config
         }
 
         /// <summary>
-        /// Validacion del provedor, siempre se considera valido
+        /// Validacion del provedor, valido cuando se cargo un archivo appsettings
         /// </summary>
         /// <returns></returns>
         public bool ValidateProvider()
         {
-            return true;
+            return dictAppSettings != null;
         }
 
         public void SetCurrentDomain(string domain)
@@ -86,8 +86,8 @@ namespace LanvoDor.Common.Config
             // file entirely rather than layering over it.
             _domainEnviroment = "." + domain;
             var jsonPath = Path.Combine(AssemblyDirectory, $"appsettings{_domainEnviroment}.json");
-            // If the file is missing or invalid, the previously loaded settings stay in place even
-            // though _domainEnviroment has already changed.
+            // If the file is missing or invalid, ConfigException is thrown and the previously loaded
+            // settings stay in place.
             try
             {
                 var jsonString = File.ReadAllText(jsonPath);
@@ -96,6 +96,7 @@ namespace LanvoDor.Common.Config
             }
             catch (Exception ex)
             {
+                throw new ConfigException(ErrorConfigConstants.INACCESIBLE_PROVIDER, ex);
             }
         }
     }

@@ -65,7 +65,7 @@ namespace LanvoDor.Common.Tests
             Assert.Equal("appsettings.Pruebas.json", ConfigManager.GetValue("Origen"));
             Assert.Null(ConfigManager.GetValue("SoloBase"));
 
-            ConfigManager.SetCurrentDomain("SinArchivo");
+            Assert.Throws<ConfigException>(() => ConfigManager.SetCurrentDomain("SinArchivo"));
             Assert.Equal("appsettings.Pruebas.json", ConfigManager.GetValue("Origen"));
         }
 
