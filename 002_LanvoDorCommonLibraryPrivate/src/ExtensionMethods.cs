@@ -20,7 +20,7 @@ namespace LanvoDor.Common.Library.Private
         public const string EMPTY_GUID_ERROR = "El valor del campo de tipo GUID es nulo o vacío";
         public const string EMPTY_LIST_ERROR = "La lista no puede estar vacía.";
         public const string DUPLICATE_LIST_GUID = "La lista tiene identificadores de tipo Guid duplicados.";
-        public const string LIST_NOT_EQUALS = "La lista contiene identificadores inexstentes: ";
+        public const string LIST_NOT_EQUALS = "La lista contiene identificadores inexstentes: {0}";
 
         public static void MustNotBeNullOrEmpty<T>(this Guid guid, string message = EMPTY_GUID_ERROR) where T : BaseException, IBaseException, new()
         {
@@ -70,8 +70,8 @@ namespace LanvoDor.Common.Library.Private
             if (notFoundElements.Any())
             {
                 var json = JsonSerializer.SerializeObject<List<Guid>>(notFoundElements.ToList());
-                // The default message has no {0} placeholder, so string.Format leaves it unchanged
-                // and the JSON text is not appended.
+                // The default message ends in the {0} placeholder, so the JSON text is appended; a
+                // message without one is left unchanged.
                 var messageFormatted = string.Format(message, json);
                 ManagerException.Throw<BaseException>(MethodBase.GetCurrentMethod(), messageFormatted);
             }
