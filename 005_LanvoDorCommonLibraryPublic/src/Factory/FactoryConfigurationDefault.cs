@@ -30,7 +30,8 @@ namespace LanvoDor.Common.Library.Public.Factory
         {
             // The directory comes from the escaped code base URI. UnescapeDataString restores
             // escaped characters such as spaces, keeping a "+" as it is, and the prefix left from
-            // the URI form is removed: "file:\" on Windows, "file:" before the leading "/" elsewhere.
+            // the URI form is removed: "file:\" on Windows, "file:" before the leading "/"
+            // elsewhere.
             string result = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase);
             result = Uri.UnescapeDataString(result);
 
