@@ -21,7 +21,7 @@ namespace LanvoDor.Common.ManageException
             where T : Exception, new()
             where U : BaseException, IBaseException, new()
         {
-            var defaultException = (BaseException)GetException<T, U>(methodBase, exception, jsonExtendedObject, isPlatform);
+            var defaultException = GetException<T, U>(methodBase, exception, jsonExtendedObject, isPlatform);
             throw defaultException;
         }
 
@@ -29,7 +29,7 @@ namespace LanvoDor.Common.ManageException
             where T : Exception, new()
             where U : BaseException, IBaseException, new()
         {
-            var defaultException = (BaseException)GetException<T, U>(methodBase, exception, jsonExtendedObject, isPlatform, errorCode);
+            var defaultException = GetException<T, U>(methodBase, exception, jsonExtendedObject, isPlatform, errorCode);
             throw defaultException;
         }
 
@@ -99,15 +99,15 @@ namespace LanvoDor.Common.ManageException
                 // false or unparsable wraps the exception.
                 if (exception.InnerException == null)
                 {
-                    bool defaultException2 = true;
+                    bool useDefaultException = true;
                     try
                     {
-                        bool.TryParse(ConfigManager.GetValue("DefaultException"), out defaultException2);
+                        bool.TryParse(ConfigManager.GetValue("DefaultException"), out useDefaultException);
                     }
                     catch
                     {
                     }
-                    if (defaultException2)
+                    if (useDefaultException)
                     {
                         defaultException = responseException.getDefault(methodBase);
                     }
@@ -179,7 +179,7 @@ namespace LanvoDor.Common.ManageException
             }
 
             // This is reached only when no BaseException is in the chain.
-            var newBaseException = (BaseException)GetException<Exception, U>(methodBase, defaultException, jsonExtendedObject, isPlatform);
+            var newBaseException = GetException<Exception, U>(methodBase, defaultException, jsonExtendedObject, isPlatform);
             throw newBaseException;
         }
     }
