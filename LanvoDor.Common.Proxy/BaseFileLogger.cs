@@ -45,8 +45,8 @@ namespace LanvoDor.Common.Proxy
             // GetDirectoryName on a path ending in "bin" and a separator returns the path without
             // the trailing separator, so a base of "C:\app\" gives the log folder "C:\app\bin\Log"
             // and a base of "/app/" gives "/app/bin/Log".
-            var dte = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "bin" + Path.DirectorySeparatorChar);
-            var logDirectory = Path.Combine(System.IO.Path.GetDirectoryName(dte), DefaultLogFolder);
+            var binFolder = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "bin" + Path.DirectorySeparatorChar);
+            var logDirectory = Path.Combine(System.IO.Path.GetDirectoryName(binFolder), DefaultLogFolder);
             if (!Directory.Exists(logDirectory))
             {
                 Directory.CreateDirectory(logDirectory);
@@ -55,7 +55,7 @@ namespace LanvoDor.Common.Proxy
             // Any file in the folder whose full path contains today's date (dd-MM-yyyy) is reused,
             // whatever the rest of its name.
             var filesList = Directory.GetFiles(logDirectory).ToList();
-            string logFile = filesList.FirstOrDefault(p => p.Contains(DateTime.Now.ToString("dd-MM-yyyy"))) as string;
+            string logFile = filesList.FirstOrDefault(p => p.Contains(DateTime.Now.ToString("dd-MM-yyyy")));
 
             // The header with user, host and OS is written only when the day's file is first
             // created.

@@ -94,8 +94,7 @@ namespace LanvoDor.Common.Proxy
                 }
                 
                 //Se realiza la llamada al servicio
-                IRestResponse restResponse;
-                restResponse = client.Execute(request);
+                IRestResponse restResponse = client.Execute(request);
 
                 response = restResponse.Content;
 
@@ -139,16 +138,12 @@ namespace LanvoDor.Common.Proxy
                     }
                     catch
                     {
-                        BaseException exceptionDefault = new CallRestException().getDefault(mtd, responseError);
-
-                        throw exceptionDefault;
+                        throw new CallRestException().getDefault(mtd, responseError);
                     }
                 }
                 else
                 {
-                    BaseException exceptionDefault = new CallRestException().getDefault(mtd, exception.ToString());
-
-                    throw exceptionDefault;
+                    throw new CallRestException().getDefault(mtd, exception.ToString());
                 }
                 return response;
             }
@@ -162,10 +157,10 @@ namespace LanvoDor.Common.Proxy
         {
             ConcurrentDictionary<string, string> arguments = new ConcurrentDictionary<string, string>();
             int i = 0;
-            var t = mtd.GetGenericArguments();
+            var genericArguments = mtd.GetGenericArguments();
             // Runs once per generic argument of the method. For a non-generic method, Arguments
             // stays empty.
-            foreach (var item in t)
+            foreach (var item in genericArguments)
             {
                 arguments.TryAdd(mtd.GetParameters()[i].Name.ToString(), JsonSerializer.SerializeObjectNewtonsoft(mtd.GetGenericArguments()[i]));
                 i++;
