@@ -22,12 +22,11 @@ namespace LanvoDor.Common.Base.Schema
       // pair format xsi:schemaLocation uses. Derived types inherit the root attribute lookup, so
       // the most derived XmlRoot is the one used.
       get {
-        var d = GetType().GetCustomAttributes(typeof(XmlRootAttribute), true);
-        if (d != null && d.Length > 0) {
-          var xrt = d[0] as XmlRootAttribute;
-          if (xrt != null) {
-            var ns = xrt.Namespace;
-            xrt.Namespace = ns;
+        var rootAttributes = GetType().GetCustomAttributes(typeof(XmlRootAttribute), true);
+        if (rootAttributes != null && rootAttributes.Length > 0) {
+          var rootAttribute = rootAttributes[0] as XmlRootAttribute;
+          if (rootAttribute != null) {
+            var ns = rootAttribute.Namespace;
             return $"{ns} {ns}";
           }
         }

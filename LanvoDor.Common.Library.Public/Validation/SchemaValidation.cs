@@ -88,7 +88,6 @@ namespace LanvoDor.Common.Library.Public.Validation
         public void validateSchema<T>(T entity)
         {
             var strXml = SerializerXml.SerializeObject<T>(entity);
-            StringReader strReader = new StringReader(strXml);
             ValidateSchema(strXml);
         }
 
@@ -129,13 +128,13 @@ namespace LanvoDor.Common.Library.Public.Validation
             message = new StringBuilder();
 
             // Malformed XML throws XmlException here, before any schema lookup.
-            var doc = XDocument.Parse(strXml.ToString());
+            var doc = XDocument.Parse(strXml);
             var rootDoc = doc.Root;
             string namespaceDoc = rootDoc.GetDefaultNamespace().NamespaceName;
 
             // Loads the root schema and, recursively, every schema it imports into schemas before
             // validation starts.
-            DowloadXSD(namespaceDoc);
+            DownloadXSD(namespaceDoc);
 
             if (!(rootDoc != null && schemas != null) || schemas.Count == 0)
             {
@@ -180,7 +179,7 @@ namespace LanvoDor.Common.Library.Public.Validation
         /// calls. Both cache hits and misses go through AddSchemas, so imports are walked either
         /// way.
         /// </summary>
-        void DowloadXSD(string xmlNamespace)
+        void DownloadXSD(string xmlNamespace)
         {
             var strXSD = "";
             var cachedXsd = memoryCache.Get(xmlNamespace);
@@ -265,7 +264,7 @@ namespace LanvoDor.Common.Library.Public.Validation
             {
                 foreach (string xsd in schemaLocations)
                 {
-                    DowloadXSD(xsd);
+                    DownloadXSD(xsd);
                 }
             }
         }
@@ -276,8 +275,6 @@ namespace LanvoDor.Common.Library.Public.Validation
         /// </summary>
         private void ValidateXmlToSchema(XDocument xDoc)
         {
-            int maxmilisecondsToValdiateSchema = 40;
-
             var schemaSet = new System.Xml.Schema.XmlSchemaSet();
 
             foreach (string xsd in schemas)
@@ -297,7 +294,7 @@ namespace LanvoDor.Common.Library.Public.Validation
             }
         }
 
-        private void ValidateXMLAgainstSchema(XDocument xDoc, int maxmilisecondsToValdiateSchema, int millisecondsPerCycle, System.Xml.Schema.XmlSchemaSet schemaSet)
+        private void ValidateXMLAgainstSchema(XDocument xDoc, int maxMillisecondsToValidateSchema, int millisecondsPerCycle, System.Xml.Schema.XmlSchemaSet schemaSet)
         {
             Validate(xDoc, schemaSet);
         }
@@ -322,7 +319,6 @@ namespace LanvoDor.Common.Library.Public.Validation
         public void validateSchemaOnline(object entity)
         {
             String strXml = SerializerXml.SerializeObject<object>(entity);
-            StringReader strReader = new StringReader(strXml);
             validateSchemaOnLine(strXml);
         }
     }
