@@ -52,17 +52,17 @@ namespace LanvoDor.Common.Library.Public.Cache
             ValidateCacheParams(cacheObject);
             try
             {
-                TimeSpan expirationDate =
+                TimeSpan expirationTime =
                 expiration.HasValue ? expiration.Value : defaultExpiration;
                 // The TimeSpan counts from now, and an existing key is overwritten. A zero or
                 // negative span makes Set throw. That error is caught below and rethrown as
                 // CacheException.
-                memoryCache.Set(cacheObject.Key, cacheObject.Value, expirationDate);
+                memoryCache.Set(cacheObject.Key, cacheObject.Value, expirationTime);
             }
-            catch (Exception onlyException)
+            catch (Exception ex)
             {
                 // The key is appended so the failing entry can be identified.
-                throw new Exceptions.CacheException(Exceptions.ExceptionMessage.CACHE_ERROR_ADD + " " + onlyException.Message + " " + cacheObject.Key);
+                throw new Exceptions.CacheException(Exceptions.ExceptionMessage.CACHE_ERROR_ADD + " " + ex.Message + " " + cacheObject.Key);
             }
         }
 
@@ -191,7 +191,7 @@ namespace LanvoDor.Common.Library.Public.Cache
         /// </summary>
         static TimeSpan GetDefaultExpiration(IConfigProvider configProvider)
         {
-            TimeSpan result = new TimeSpan(0, 0, 0); ;
+            TimeSpan result = new TimeSpan(0, 0, 0);
 
             try
             {

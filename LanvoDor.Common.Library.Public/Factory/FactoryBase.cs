@@ -62,11 +62,10 @@ namespace LanvoDor.Common.Library.Public.Factory
 
                 foreach (string dllFile in dllFileNames)
                 {
-                    Type[] assemblyTypes = null;
                     var assembly = System.Reflection.Assembly.LoadFrom(dllFile);
                     // GetTypes throws ReflectionTypeLoadException if any type fails to load, and
                     // that exception is not caught here.
-                    assemblyTypes = assembly.GetTypes();
+                    Type[] assemblyTypes = assembly.GetTypes();
 
                     LoadInterfaces(assemblyTypes);
                 }
@@ -84,9 +83,7 @@ namespace LanvoDor.Common.Library.Public.Factory
 
         private System.Reflection.Assembly LoadAssemblyResolve(string pathAssembly)
         {
-            System.Reflection.Assembly result = null;
-            result = System.Reflection.Assembly.Load(File.ReadAllBytes(pathAssembly));
-            return result;
+            return System.Reflection.Assembly.Load(File.ReadAllBytes(pathAssembly));
         }
 
         /// <summary>
@@ -106,10 +103,10 @@ namespace LanvoDor.Common.Library.Public.Factory
                     {
                         // Types that are abstract or lack a public parameterless constructor throw
                         // here. They are traced and skipped.
-                        object plugginType = Activator.CreateInstance(type);
-                        if (plugginType is IPluggin)
+                        object pluginInstance = Activator.CreateInstance(type);
+                        if (pluginInstance is IPluggin)
                         {
-                            _serviceManagers.TryAdd(((IPluggin)plugginType).PluginID, type);
+                            _serviceManagers.TryAdd(((IPluggin)pluginInstance).PluginID, type);
                         }
                     }
                     catch (Exception ex)
@@ -132,8 +129,7 @@ namespace LanvoDor.Common.Library.Public.Factory
 
             if (pluginType.Value != default(Type))
             {
-                object reslutInstance = Activator.CreateInstance(pluginType.Value, parameters);
-                result = reslutInstance as IPluggin;
+                result = Activator.CreateInstance(pluginType.Value, parameters) as IPluggin;
             }
 
             return result;

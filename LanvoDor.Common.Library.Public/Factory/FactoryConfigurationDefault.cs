@@ -40,8 +40,7 @@ namespace LanvoDor.Common.Library.Public.Factory
 
         public static string GetAssemblyPath(Assembly assembly)
         {
-            string result = System.IO.Path.GetDirectoryName(assembly.Location);
-            return result;
+            return System.IO.Path.GetDirectoryName(assembly.Location);
         }
     }
 }
