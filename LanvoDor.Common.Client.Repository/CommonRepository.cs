@@ -20,9 +20,7 @@ namespace LanvoDor.Common.Client.Repository
             StackFrame callingFrame2 = stackTrace.GetFrames().FirstOrDefault(f => f.GetMethod().Name == "GetIdentityPermissions" && f.GetMethod().ReflectedType.Name == "PermissionsValidator");
             StackFrame callingFrame3 = stackTrace.GetFrames().FirstOrDefault(f => f.GetMethod().Name == "GetIdentityRelationships" && f.GetMethod().ReflectedType.Name == "IdentityManager");
 
-            bool callingFrame = callingFrame1 != null || callingFrame2 != null || callingFrame3 != null;
-
-            return callingFrame;
+            return callingFrame1 != null || callingFrame2 != null || callingFrame3 != null;
         }
     }
 }

@@ -29,10 +29,7 @@ namespace LanvoDor.Common.Config
                 .AddJsonFile($"appsettings.{environmentName}.json", optional: true, reloadOnChange: true)
                 .AddEnvironmentVariables();
 
-            var config = builder.Build();
-
-
-            return config;
+            return builder.Build();
         }
 
         /// <summary>

@@ -139,9 +139,8 @@ namespace LanvoDor.Common.Library.Private.Base
             var predicate = deserializeExpression.ToBooleanExpression<T>();
             paging = paging is null ? new PagingParams() : paging;
             paging.OrderParams = paging.OrderParams != null ? paging.OrderParams : new List<OrderParams>();
-            var result = this.repository.Find(predicate, objectsToInclude, paging.PageNumber, paging.PageSize,
+            return this.repository.Find(predicate, objectsToInclude, paging.PageNumber, paging.PageSize,
                                        paging.OrderParams.ToList(), identityWorkID);
-            return result;
         }
 
         /// <summary>
@@ -175,9 +174,8 @@ namespace LanvoDor.Common.Library.Private.Base
             var predicate = deserializeExpression.ToBooleanExpression<U>();
             paging = paging is null ? new PagingParams() : paging;
             paging.OrderParams = paging.OrderParams != null ? paging.OrderParams : new List<OrderParams>();
-            var result = this.repository.Find<U>(predicate, objectsToInclude, paging.PageNumber, paging.PageSize,
+            return this.repository.Find<U>(predicate, objectsToInclude, paging.PageNumber, paging.PageSize,
                                        paging.OrderParams.ToList(), identityWorkID);
-            return result;
         }
 
         /// <summary>
@@ -186,8 +184,7 @@ namespace LanvoDor.Common.Library.Private.Base
         public virtual List<T> GetAll(string[] objectsToInclude = null, Guid? identityWorkID = null)
         {
             this.operationTypeField = OperationType.GetAll;
-            List<T> result = this.repository.FindAll(objectsToInclude, identityWorkID: identityWorkID);
-            return result;
+            return this.repository.FindAll(objectsToInclude, identityWorkID: identityWorkID);
         }
 
         /// <summary>
@@ -202,9 +199,8 @@ namespace LanvoDor.Common.Library.Private.Base
             this.operationTypeField = OperationType.GetAll;
             paging = paging is null ? new PagingParams() : paging;
             paging.OrderParams = paging.OrderParams != null ? paging.OrderParams : new List<OrderParams>();
-            var result = this.repository.FindAll(objectsToInclude, paging.PageNumber, paging.PageSize,
+            return this.repository.FindAll(objectsToInclude, paging.PageNumber, paging.PageSize,
                                        paging.OrderParams.ToList(), identityWorkID);
-            return result;
         }
 
         /// <summary>
