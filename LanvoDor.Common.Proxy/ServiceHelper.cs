@@ -200,19 +200,19 @@ namespace LanvoDor.Common.Proxy
 
         private static string resolveContentType(Format restType)
         {
-            string end = string.Empty;
+            string contentType = string.Empty;
             switch (restType)
             {
                 case Format.JSON:
-                    end = string.Format("{0}/json", ServiceHelperConstants.postFix);
+                    contentType = string.Format("{0}/json", ServiceHelperConstants.postFix);
                     break;
 
                 case Format.XML:
-                    end = string.Format("{0}/xml", ServiceHelperConstants.postFix);
+                    contentType = string.Format("{0}/xml", ServiceHelperConstants.postFix);
                     break;
             }
 
-            return end;
+            return contentType;
         }
 
         /// <summary>
