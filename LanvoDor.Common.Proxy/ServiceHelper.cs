@@ -1,5 +1,4 @@
 using LanvoDor.Common.Library.Public;
-using LanvoDor.Common.ManageException;
 using LanvoDor.Common.ManageException.Exceptions;
 using RestSharp;
 using System;
